@@ -1,0 +1,96 @@
+using UnityEngine;
+
+public partial class PlayerController : MonoBehaviour
+{
+    public PlayerController()
+    {
+        this.movement = new Vector3(0f, 0f, 0f);
+    }
+
+    private void Start()
+    {
+        this.cat = base.GetComponent<Rigidbody>();
+        this.anim = base.GetComponent<Animator>();
+    }
+
+    private void FixedUpdate()
+    {
+        bool key = Input.GetKey(KeyCode.A);
+        if (key)
+        {
+            // Turning happens once per physics step, so the turn rate depends on the fixed
+            // timestep: a rotSpeed of 2 at the default 50 steps per second gives 100 degrees per
+            // second.
+            this.cat.transform.Rotate(0f, -this.rotSpeed, 0f);
+        }
+        bool key2 = Input.GetKey(KeyCode.D);
+        if (key2)
+        {
+            this.cat.transform.Rotate(0f, this.rotSpeed, 0f);
+        }
+        float axis = Input.GetAxis("Horizontal");
+        float axis2 = Input.GetAxis("Vertical");
+        bool flag2 = !this.anim.GetBool("isJumping") || !this.anim.GetBool("isSitting");
+        if (flag2)
+        {
+            bool key3 = Input.GetKey(KeyCode.W);
+            if (key3)
+            {
+                this.Move(axis, axis2);
+            }
+        }
+        this.Animation(axis, axis2);
+    }
+
+    private void Move(float t_h, float t_v)
+    {
+        this.movement.Set(t_h, 0f, t_v);
+        // The step distance is walkSpeed times deltaTime, which inside FixedUpdate is the fixed
+        // step: 3 * 0.02 = 0.06 units per step.
+        this.movement = transform.forward * walkSpeed * Time.deltaTime;
+        // MovePosition moves the Rigidbody through physics, so collisions are taken into account.
+        this.cat.MovePosition(base.transform.position + this.movement);
+    }
+
+    private void Animation(float t_h, float t_v)
+    {
+        // Any nonzero axis value counts as walking, including small values while input smoothing
+        // decays.
+        bool flag = t_h != 0f || t_v != 0f;
+        if (flag)
+        {
+            this.anim.SetBool("isWalking", true);
+            this.anim.SetBool("isIdle", false);
+            this.anim.SetBool("isStandingUp", false);
+        }
+        else
+        {
+            this.anim.SetBool("isWalking", false);
+            this.anim.SetBool("isIdle", true);
+        }
+        bool flag2 = Input.GetKey(KeyCode.Space) && !this.anim.GetBool("isJumping");
+        if (flag2)
+        {
+            this.anim.SetBool("isJumping", true);
+        }
+        bool key = Input.GetKey(KeyCode.S);
+        if (key)
+        {
+            // Sitting stays set until W is pressed while seated.
+            this.anim.SetBool("isSitting", true);
+        }
+        bool flag3 = this.anim.GetBool("isSitting") && Input.GetKeyDown(KeyCode.W);
+        if (flag3)
+        {
+            this.anim.SetBool("isSitting", false);
+            this.anim.SetBool("isStandingUp", true);
+        }
+        // The jump flag is cleared only once the cat is idle, so it is never reset while an axis
+        // is still held.
+        bool flag4 = this.anim.GetBool("isIdle");
+        if (flag4)
+        {
+            this.anim.SetBool("isJumping", false);
+        }
+    }
+}
