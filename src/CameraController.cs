@@ -2,6 +2,9 @@ using UnityEngine;
 
 public partial class CameraController : MonoBehaviour
 {
+    public GameObject player;
+    private Vector3 offset;
+
     private void Start()
     {
         // The offset is captured once, so the scene's starting camera placement sets the follow

@@ -2,6 +2,12 @@ using UnityEngine;
 
 public partial class PlayerController : MonoBehaviour
 {
+    public float rotSpeed = 2f;
+    public float walkSpeed = 3f;
+    private Rigidbody cat;
+    private Animator anim;
+    private Vector3 movement;
+
     public PlayerController()
     {
         this.movement = new Vector3(0f, 0f, 0f);
