@@ -21,16 +21,14 @@ public partial class PlayerController : MonoBehaviour
 
     private void FixedUpdate()
     {
-        bool key = Input.GetKey(KeyCode.A);
-        if (key)
+        if (Input.GetKey(KeyCode.A))
         {
             // Turning happens once per physics step, so the turn rate depends on the fixed
             // timestep: a rotSpeed of 2 at the default 50 steps per second gives 100 degrees per
             // second.
             this.cat.transform.Rotate(0f, -this.rotSpeed, 0f);
         }
-        bool key2 = Input.GetKey(KeyCode.D);
-        if (key2)
+        if (Input.GetKey(KeyCode.D))
         {
             this.cat.transform.Rotate(0f, this.rotSpeed, 0f);
         }
@@ -39,8 +37,7 @@ public partial class PlayerController : MonoBehaviour
         bool flag2 = !this.anim.GetBool("isJumping") || !this.anim.GetBool("isSitting");
         if (flag2)
         {
-            bool key3 = Input.GetKey(KeyCode.W);
-            if (key3)
+            if (Input.GetKey(KeyCode.W))
             {
                 this.Move(axis, axis2);
             }
@@ -79,8 +76,7 @@ public partial class PlayerController : MonoBehaviour
         {
             this.anim.SetBool("isJumping", true);
         }
-        bool key = Input.GetKey(KeyCode.S);
-        if (key)
+        if (Input.GetKey(KeyCode.S))
         {
             // Sitting stays set until W is pressed while seated.
             this.anim.SetBool("isSitting", true);
@@ -93,8 +89,7 @@ public partial class PlayerController : MonoBehaviour
         }
         // The jump flag is cleared only once the cat is idle, so it is never reset while an axis
         // is still held.
-        bool flag4 = this.anim.GetBool("isIdle");
-        if (flag4)
+        if (this.anim.GetBool("isIdle"))
         {
             this.anim.SetBool("isJumping", false);
         }
