@@ -32,17 +32,17 @@ public partial class PlayerController : MonoBehaviour
         {
             this.cat.transform.Rotate(0f, this.rotSpeed, 0f);
         }
-        float axis = Input.GetAxis("Horizontal");
-        float axis2 = Input.GetAxis("Vertical");
-        bool flag2 = !this.anim.GetBool("isJumping") || !this.anim.GetBool("isSitting");
-        if (flag2)
+        float horizontal = Input.GetAxis("Horizontal");
+        float vertical = Input.GetAxis("Vertical");
+        bool canWalk = !this.anim.GetBool("isJumping") || !this.anim.GetBool("isSitting");
+        if (canWalk)
         {
             if (Input.GetKey(KeyCode.W))
             {
-                this.Move(axis, axis2);
+                this.Move(horizontal, vertical);
             }
         }
-        this.Animation(axis, axis2);
+        this.Animation(horizontal, vertical);
     }
 
     private void Move(float t_h, float t_v)
@@ -59,8 +59,8 @@ public partial class PlayerController : MonoBehaviour
     {
         // Any nonzero axis value counts as walking, including small values while input smoothing
         // decays.
-        bool flag = t_h != 0f || t_v != 0f;
-        if (flag)
+        bool walking = t_h != 0f || t_v != 0f;
+        if (walking)
         {
             this.anim.SetBool("isWalking", true);
             this.anim.SetBool("isIdle", false);
@@ -71,8 +71,8 @@ public partial class PlayerController : MonoBehaviour
             this.anim.SetBool("isWalking", false);
             this.anim.SetBool("isIdle", true);
         }
-        bool flag2 = Input.GetKey(KeyCode.Space) && !this.anim.GetBool("isJumping");
-        if (flag2)
+        bool jump = Input.GetKey(KeyCode.Space) && !this.anim.GetBool("isJumping");
+        if (jump)
         {
             this.anim.SetBool("isJumping", true);
         }
@@ -81,8 +81,8 @@ public partial class PlayerController : MonoBehaviour
             // Sitting stays set until W is pressed while seated.
             this.anim.SetBool("isSitting", true);
         }
-        bool flag3 = this.anim.GetBool("isSitting") && Input.GetKeyDown(KeyCode.W);
-        if (flag3)
+        bool standUp = this.anim.GetBool("isSitting") && Input.GetKeyDown(KeyCode.W);
+        if (standUp)
         {
             this.anim.SetBool("isSitting", false);
             this.anim.SetBool("isStandingUp", true);
